@@ -1,6 +1,4 @@
 using Infragistics.Windows.DataPresenter;
-using Infragistics.Windows.DataPresenter.Events;
-using Infragistics.Windows.Helpers;
 
 namespace WpfApplication1
 {
