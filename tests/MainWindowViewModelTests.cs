@@ -1,4 +1,5 @@
 using System.Linq;
+using Microsoft.Practices.Prism.Commands;
 using Xunit;
 
 namespace WpfApplication1
@@ -35,6 +36,19 @@ namespace WpfApplication1
 
             viewModel.CarCollection[0].Note = "changed";
             Assert.True(viewModel.IsEnabled);
+        }
+
+        [Fact]
+        public void SaveRunsTheResetCommandHandedIn()
+        {
+            var viewModel = new MainWindowViewModel();
+            var reset = false;
+            viewModel.ResetCommand = new DelegateCommand(() => reset = true);
+            viewModel.CarCollection[0].Color = "Green";
+
+            viewModel.SaveCommand.Execute(null);
+
+            Assert.True(reset);
         }
     }
 }

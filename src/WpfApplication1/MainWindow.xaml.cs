@@ -1,4 +1,5 @@
 using Infragistics.Windows.DataPresenter;
+using Microsoft.Practices.Prism.Commands;
 
 namespace WpfApplication1
 {
@@ -10,6 +11,9 @@ namespace WpfApplication1
         public MainWindow()
         {
             InitializeComponent();
+            var viewModel = new MainWindowViewModel();
+            viewModel.ResetCommand = new DelegateCommand(() => viewModel.IsEnabled = false);
+            DataContext = viewModel;
         }
     }
 }
