@@ -77,19 +77,19 @@ namespace WpfApplication1
             {
                 foreach (INotifyPropertyChanged item in e.OldItems)
                 {
-                    item.PropertyChanged -= CollectioItemChanged;
+                    item.PropertyChanged -= CollectionItemChanged;
                 }
             }
             if (e.NewItems != null)
             {
                 foreach (INotifyPropertyChanged item in e.NewItems)
                 {
-                    item.PropertyChanged += CollectioItemChanged;
+                    item.PropertyChanged += CollectionItemChanged;
                 }
             }
         }
 
-        private void CollectioItemChanged(object sender, PropertyChangedEventArgs e)
+        private void CollectionItemChanged(object sender, PropertyChangedEventArgs e)
         {
             IsEnabled = true;
         }
