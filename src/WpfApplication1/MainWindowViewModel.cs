@@ -4,7 +4,6 @@ using System.Windows.Input;
 using Microsoft.Practices.Prism.Mvvm;
 using Microsoft.Practices.Prism.Commands;
 using Csla;
-using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
 
@@ -50,7 +49,7 @@ namespace WpfApplication1
         }
         public MainWindowViewModel()
         {
-            SaveCommand = new DelegateCommand(new Action(OnSave));
+            SaveCommand = new DelegateCommand(OnSave);
             CarCollection.CollectionChanged += CarCollection_CollectionChanged;
             init();
         }
